@@ -11,8 +11,7 @@ using SydeNo.Iterating;
 using SydeNo.Mailing;
 using Settings;
 using Common.Checking;
-using Dashboard;
-using Dashboard.Checking;
+using SydeNo.Dashboard;
 
 namespace SydeNo
 {
@@ -878,7 +877,7 @@ namespace SydeNo
         }
 
         /// <summary>
-        /// Builds a Job from grid cells 0, 3 and 2. TimeCreated is always set to now, not read from
+        /// Builds a Job from grid cells 0, 1 and 2. TimeCreated is always set to now, not read from
         /// the grid. If parsing fails, the error is logged and a partly filled Job is returned.
         /// </summary>
         private Job LoadFrom(int rowindex)
@@ -887,7 +886,7 @@ namespace SydeNo
             try
             {
                 theItem.ID = long.Parse(this.dataGridViewSource.Rows[rowindex].Cells[0].Value.ToString());
-                theItem.Name = (string)this.dataGridViewSource.Rows[rowindex].Cells[3].Value;
+                theItem.Name = (string)this.dataGridViewSource.Rows[rowindex].Cells[1].Value;
                 theItem.Status = (string)this.dataGridViewSource.Rows[rowindex].Cells[2].Value;
                 theItem.TimeCreated = System.DateTime.Now;
             }

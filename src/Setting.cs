@@ -301,7 +301,7 @@ namespace SydeNo
             }
             set
             {
-                Settings.Utility.Set("DownloadLink", value.ToString());
+                Settings.Utility.Set("LinkforLatestVersion", value.ToString());
                 Load();
             }
         }

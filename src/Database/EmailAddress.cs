@@ -1,0 +1,25 @@
+using System;
+
+namespace SydeNo.Database
+{
+    public class EmailAddress
+    {
+        public static EmailAddress Instance = new EmailAddress();
+
+        /// <summary>
+        /// Stores the message, which gets its id, and every address found in it.
+        /// </summary>
+        public void Save(Messages.MessageBase message)
+        {
+            ConnectionBase database = ConnectionBase.Instance;
+            string body = message is Messages.EMAIL ? ((Messages.EMAIL)message).Body : "";
+            message.ID = database.Insert("MESSAGE", "JOBITEMID, SOURCEPATH, SUBJECT, BODY, TIMECREATED",
+                message.JobItemID, message.SourcePath, message.Subject, body, DateTime.Now);
+            foreach (Messages.EmailAddress address in message.Addresses)
+            {
+                database.Insert("EMAILADDRESS", "ADDRESS, MESSAGEID, FIELD", address.Address, message.ID, address.Field);
+            }
+            Messages.Cache.Add(message.SourcePath);
+        }
+    }
+}

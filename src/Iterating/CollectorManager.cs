@@ -1,0 +1,327 @@
+using System;
+using System.IO;
+using System.Threading;
+using Microsoft.Office.Interop.Outlook;
+using SydeNo.Messages;
+using SydeNo.Messages.Web;
+
+namespace SydeNo.Iterating
+{
+    /// <summary>
+    /// Runs the waiting items of Queue.Instance in up to MaxiumCollectorNumber threads and reports
+    /// each message met, one at a time, until the queue is done or Stop is called.
+    /// </summary>
+    public class CollectorManager
+    {
+        public enum ManagerStatus
+        {
+            Stopped,
+            Running
+        }
+
+        public delegate void Stopped(string theResult);
+
+        public delegate void MetOneMessage(MessageBase oneMessage);
+
+        public delegate void Error(string theError);
+
+        public event Stopped AfterStopped;
+
+        public event MetOneMessage AfterMetOneMessage;
+
+        public event Error AfterGotOneError;
+
+        public static CollectorManager Instance;
+
+        public static int MaxiumCollectorNumber = 1;
+
+        public ManagerStatus Status = ManagerStatus.Stopped;
+
+        private bool stopping;
+
+        private int running;
+
+        private int busy;
+
+        private int messageNumber;
+
+        private int errorNumber;
+
+        private DateTime startTime = DateTime.Now;
+
+        private DateTime stopTime = DateTime.Now;
+
+        private object messageLocker = new object();
+
+        public void Start()
+        {
+            lock (this.messageLocker)
+            {
+                if (this.Status == ManagerStatus.Running)
+                {
+                    return;
+                }
+                this.Status = ManagerStatus.Running;
+                this.stopping = false;
+                this.messageNumber = 0;
+                this.errorNumber = 0;
+                this.startTime = DateTime.Now;
+                this.running = Math.Max(1, MaxiumCollectorNumber);
+                for (int i = 0; i < this.running; i++)
+                {
+                    Thread thread = new Thread(this.Collect);
+                    thread.IsBackground = true;
+                    thread.Start();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Asks the collectors to stop after the message at hand; AfterStopped tells when they have.
+        /// </summary>
+        public void Stop()
+        {
+            this.stopping = true;
+        }
+
+        /// <summary>
+        /// Messages a minute over the last run.
+        /// </summary>
+        public string CollectingSpeed
+        {
+            get
+            {
+                DateTime end = this.Status == ManagerStatus.Running ? DateTime.Now : this.stopTime;
+                double minutes = Math.Max((end - this.startTime).TotalMinutes, 1.0 / 60);
+                return String.Format("Collecting speed: {0:0.0} messages a minute ({1} messages in {2:0} seconds)",
+                    this.messageNumber / minutes, this.messageNumber, minutes * 60);
+            }
+        }
+
+        public string RunningStatus()
+        {
+            return String.Format("{0}: {1} collector(s) running, {2} messages, {3} errors, {4} waiting in [{5}]",
+                this.Status, this.running, this.messageNumber, this.errorNumber, Queue.Instance.Count, Queue.Instance.CurrentJob.Name);
+        }
+
+        public override string ToString()
+        {
+            return String.Format("Job: [{0}]  Status: {1}  Messages: {2}  Errors: {3}",
+                Queue.Instance.CurrentJob.Name, this.Status, this.messageNumber, this.errorNumber);
+        }
+
+        private void Collect()
+        {
+            while (!this.stopping)
+            {
+                JobItem item = null;
+                try
+                {
+                    item = Queue.Instance.DeQueue();
+                }
+                catch (System.Exception ex)
+                {
+                    this.Fail("Can not read the queue: " + ex.Message);
+                    break;
+                }
+                if (item == null)
+                {
+                    if (this.busy == 0)
+                    {
+                        break;
+                    }
+                    Thread.Sleep(100);
+                    continue;
+                }
+                Interlocked.Increment(ref this.busy);
+                try
+                {
+                    this.Collect(item);
+                    item.SetStatus(this.stopping ? "Waiting" : "Done");
+                }
+                catch (System.Exception ex)
+                {
+                    this.Fail("Can not search [" + item.Source + "]: " + ex.Message);
+                    item.SetStatus("Error");
+                }
+                Interlocked.Decrement(ref this.busy);
+            }
+            if (Interlocked.Decrement(ref this.running) > 0)
+            {
+                return;
+            }
+            this.stopTime = DateTime.Now;
+            this.Status = ManagerStatus.Stopped;
+            if (this.AfterStopped != null)
+            {
+                this.AfterStopped(String.Format("Stopped: {0} messages, {1} errors.", this.messageNumber, this.errorNumber));
+            }
+        }
+
+        private void Collect(JobItem item)
+        {
+            switch (item.ItemType)
+            {
+                case "File":
+                    this.CollectFile(item.Source, item);
+                    break;
+                case "Directory":
+                    foreach (string file in Directory.GetFiles(item.Source, "*", SearchOption.AllDirectories))
+                    {
+                        if (this.stopping)
+                        {
+                            return;
+                        }
+                        this.CollectFile(file, item);
+                    }
+                    break;
+                case "URL":
+                    this.CollectPage(item);
+                    break;
+                case "Profile":
+                    this.CollectProfile(item);
+                    break;
+            }
+        }
+
+        private void CollectFile(string path, JobItem item)
+        {
+            FileBase file = FileBase.Open(path);
+            if (file == null)
+            {
+                return;
+            }
+            file.JobItemID = item.ID;
+            if (MessageBase.Exists(path))
+            {
+                file.Status = "Existed";
+            }
+            else
+            {
+                try
+                {
+                    file.Load();
+                }
+                catch (System.Exception ex)
+                {
+                    file.Status = "Error";
+                    this.Fail("Can not read [" + path + "]: " + ex.Message);
+                }
+            }
+            this.Met(file);
+        }
+
+        /// <summary>
+        /// Searches a page and queues the links on it that have not been searched.
+        /// </summary>
+        private void CollectPage(JobItem item)
+        {
+            WebPage page = new WebPage(item.Source);
+            page.JobItemID = item.ID;
+            if (MessageBase.Exists(item.Source))
+            {
+                page.Status = "Existed";
+                this.Met(page);
+                return;
+            }
+            try
+            {
+                page.Load();
+            }
+            catch (System.Exception ex)
+            {
+                page.Status = "Error";
+                this.Fail("Can not download [" + item.Source + "]: " + ex.Message);
+            }
+            this.Met(page);
+            foreach (string link in page.Links)
+            {
+                if (!MessageBase.Exists(link))
+                {
+                    Queue.Instance.EnQueueURL(link, item.Depth + 1);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Searches every mail in every folder of an Outlook profile.
+        /// </summary>
+        private void CollectProfile(JobItem item)
+        {
+            Application outlook = new Application();
+            NameSpace session = outlook.GetNamespace("MAPI");
+            session.Logon(item.Source, "", false, true);
+            try
+            {
+                foreach (MAPIFolder folder in session.Folders)
+                {
+                    this.CollectFolder(folder, item);
+                }
+            }
+            finally
+            {
+                session.Logoff();
+            }
+        }
+
+        private void CollectFolder(MAPIFolder folder, JobItem item)
+        {
+            foreach (object entry in folder.Items)
+            {
+                MailItem mail = entry as MailItem;
+                if (this.stopping)
+                {
+                    return;
+                }
+                if (mail == null)
+                {
+                    continue;
+                }
+                EMAIL message = new EMAIL();
+                message.JobItemID = item.ID;
+                message.SourcePath = "Outlook:" + item.Source + ":" + mail.EntryID;
+                message.Subject = mail.Subject ?? "";
+                message.Sender = mail.SenderEmailAddress ?? "";
+                message.Body = mail.Body ?? "";
+                if (MessageBase.Exists(message.SourcePath))
+                {
+                    message.Status = "Existed";
+                }
+                else
+                {
+                    message.Addresses = EmailAddress.GetBy(message.Sender, "From");
+                    message.Addresses.AddRange(EmailAddress.GetBy(mail.To, "To"));
+                    message.Addresses.AddRange(EmailAddress.GetBy(mail.CC, "CC"));
+                    message.Addresses.AddRange(EmailAddress.GetBy(message.Body, "Body"));
+                }
+                this.Met(message);
+            }
+            foreach (MAPIFolder child in folder.Folders)
+            {
+                this.CollectFolder(child, item);
+            }
+        }
+
+        private void Met(MessageBase message)
+        {
+            lock (this.messageLocker)
+            {
+                this.messageNumber++;
+                if (this.AfterMetOneMessage != null)
+                {
+                    this.AfterMetOneMessage(message);
+                }
+            }
+        }
+
+        private void Fail(string error)
+        {
+            Interlocked.Increment(ref this.errorNumber);
+            Log.Add(error);
+            if (this.AfterGotOneError != null)
+            {
+                this.AfterGotOneError(error);
+            }
+        }
+    }
+}

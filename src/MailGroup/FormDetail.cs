@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace SydeNo.MailGroup
+{
+    public class FormDetail : Form
+    {
+    }
+}

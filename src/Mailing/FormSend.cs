@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace SydeNo.Mailing
+{
+    public class FormSend : Form
+    {
+    }
+}
