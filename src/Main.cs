@@ -1054,7 +1054,9 @@ namespace SydeNo
                     Job theItem = LoadFrom(e.RowIndex);
                     theItem.Name = this.dataGridViewSource.CurrentCell.Value.ToString();
                     theItem.Save();
-                    this.DisplayJobs();
+                    // Refreshed once the edit has ended: rebinding while it is still open commits
+                    // the cell again.
+                    this.BeginInvoke(new MethodInvoker(this.DisplayJobs));
                     return;
                 }
                 // Edits in any other column are discarded.

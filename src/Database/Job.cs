@@ -8,7 +8,7 @@ namespace SydeNo.Database
         /// <summary>
         /// The job grid: a row for each job, then a row for each of its items. Columns: job id, job
         /// name, job status, item id ("" on the job's own row), type, source, item status or the time
-        /// the job was created, depth.
+        /// the job was created, depth. Only the name can be edited.
         /// </summary>
         public static DataTable ShowList()
         {
@@ -17,6 +17,10 @@ namespace SydeNo.Database
             foreach (string column in new string[] { "Job ID", "Job Name", "Job Status", "Item ID", "Type", "Source", "Item Status", "Depth" })
             {
                 list.Columns.Add(column);
+            }
+            for (int i = 0; i < list.Columns.Count; i++)
+            {
+                list.Columns[i].ReadOnly = i != 1;
             }
             foreach (DataRow job in database.GetTable("SELECT ID, NAME, STATUS, TIMECREATED FROM JOB ORDER BY ID").Rows)
             {

@@ -66,8 +66,9 @@ namespace SydeNo.Iterating
                 this.messageNumber = 0;
                 this.errorNumber = 0;
                 this.startTime = DateTime.Now;
-                this.running = Math.Max(1, MaxiumCollectorNumber);
-                for (int i = 0; i < this.running; i++)
+                int collectors = Math.Max(1, MaxiumCollectorNumber);
+                this.running = collectors;
+                for (int i = 0; i < collectors; i++)
                 {
                     Thread thread = new Thread(this.Collect);
                     thread.IsBackground = true;
@@ -152,9 +153,16 @@ namespace SydeNo.Iterating
             }
             this.stopTime = DateTime.Now;
             this.Status = ManagerStatus.Stopped;
-            if (this.AfterStopped != null)
+            try
             {
-                this.AfterStopped(String.Format("Stopped: {0} messages, {1} errors.", this.messageNumber, this.errorNumber));
+                if (this.AfterStopped != null)
+                {
+                    this.AfterStopped(String.Format("Stopped: {0} messages, {1} errors.", this.messageNumber, this.errorNumber));
+                }
+            }
+            catch (System.Exception ex)
+            {
+                Log.Add("After stopped", ex);
             }
         }
 
@@ -307,9 +315,16 @@ namespace SydeNo.Iterating
             lock (this.messageLocker)
             {
                 this.messageNumber++;
-                if (this.AfterMetOneMessage != null)
+                try
                 {
-                    this.AfterMetOneMessage(message);
+                    if (this.AfterMetOneMessage != null)
+                    {
+                        this.AfterMetOneMessage(message);
+                    }
+                }
+                catch (System.Exception ex)
+                {
+                    this.Fail("Can not save [" + message.SourcePath + "]: " + ex.Message);
                 }
             }
         }

@@ -27,6 +27,8 @@ namespace SydeNo.Tests
             Assert.True(File.Exists(Settings.Projects.DefaultProject.Path));
             Assert.Equal(Settings.Projects.DefaultProject.Path, Settings.Utility.ConfigFilePath);
 
+            App.NewProject();
+            Dashboard.CheckItemSet.SelfCheckingAlreadyRun = false;
             using (Main main = new Main())
             {
                 main.Show();
