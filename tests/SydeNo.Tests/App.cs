@@ -80,9 +80,9 @@ namespace SydeNo.Tests
 
         /// <summary>
         /// Runs the action and closes every message box or dialog that it opens, as a user clicking
-        /// it away; returns their texts.
+        /// it away, or lets answer fill it in and close it; returns their texts.
         /// </summary>
-        public static List<string> Answering(Action action)
+        public static List<string> Answering(Action action, Action<Form> answer = null)
         {
             List<string> texts = new List<string>();
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
@@ -94,7 +94,12 @@ namespace SydeNo.Tests
                     if (form.Modal)
                     {
                         texts.Add(Text(form));
-                        form.Close();
+                        if (answer == null)
+                        {
+                            form.Close();
+                            continue;
+                        }
+                        answer(form);
                     }
                 }
             };
