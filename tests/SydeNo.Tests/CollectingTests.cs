@@ -26,8 +26,8 @@ namespace SydeNo.Tests
             {
                 System.Threading.Thread.Sleep(50);
             }
-            lastStart = DateTime.Now.ToString("hh:mm:ss");
             start();
+            lastStart = DateTime.Now.ToString("hh:mm:ss");
             Regex exported = new Regex("of group \\[" + Regex.Escape(Main.ExportGroupName) + "\\] saved into file: (.+)");
             Assert.True(App.Pump(() => manager.Status == CollectorManager.ManagerStatus.Stopped && exported.IsMatch(App.Output(main)), 60), App.Output(main));
             return File.ReadAllLines(exported.Match(App.Output(main)).Groups[1].Value.Trim());

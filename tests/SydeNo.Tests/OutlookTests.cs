@@ -70,7 +70,7 @@ namespace SydeNo.Tests
             normal.Subject = "About the delivery of your order";
             normal.Sender = "shop@host.example";
             Assert.False(EmailAddress.IsPossibleIncludedBouncedAddress(normal));
-            MessageBase file = FileBase.Open("Undeliverable.txt");
+            MessageBase file = new TextFile();
             file.Subject = "Undeliverable";
             Assert.False(EmailAddress.IsPossibleIncludedBouncedAddress(file));
         }
