@@ -65,11 +65,7 @@ namespace SydeNo
         {
             try
             {
-                List<string> lines = new List<string>();
-                foreach (DataRow row in Database.EMailGroup.GetEmailListBy(group).Rows)
-                {
-                    lines.Add(row[0].ToString());
-                }
+                List<string> lines = Addresses(group);
                 File.WriteAllLines(file, lines.ToArray());
                 return String.Format("{0} email address(es) of group [{1}] saved into file: {2}", lines.Count, group, file);
             }
@@ -78,6 +74,80 @@ namespace SydeNo
                 Log.Add(ex);
                 return "Can not export group [" + group + "]: " + ex.Message;
             }
+        }
+
+        /// <summary>
+        /// The addresses of a group, in their order.
+        /// </summary>
+        public static List<string> Addresses(string group)
+        {
+            List<string> addresses = new List<string>();
+            foreach (DataRow row in Database.EMailGroup.GetEmailListBy(group).Rows)
+            {
+                addresses.Add(row[0].ToString());
+            }
+            return addresses;
+        }
+
+        /// <summary>
+        /// Copies every address of one group into another, which is made when it is not there.
+        /// </summary>
+        public static void Copy(string from, string into)
+        {
+            Create(into);
+            foreach (string address in Addresses(from))
+            {
+                CopyInto(address, into);
+            }
+        }
+
+        /// <summary>
+        /// Moves every address of one group into another, then deletes the first.
+        /// </summary>
+        public static void Merge(string from, string into)
+        {
+            Copy(from, into);
+            Delete(from);
+        }
+
+        /// <summary>
+        /// Splits a group into new groups of size addresses, named "group 1", "group 2" and so on;
+        /// returns their names.
+        /// </summary>
+        public static List<string> Split(string group, int size)
+        {
+            List<string> names = new List<string>();
+            List<string> addresses = Addresses(group);
+            for (int i = 0; i < addresses.Count; i++)
+            {
+                if (i % size == 0)
+                {
+                    names.Add(group + " " + (names.Count + 1));
+                    Create(names[names.Count - 1]);
+                }
+                CopyInto(addresses[i], names[names.Count - 1]);
+            }
+            return names;
+        }
+
+        public static void Remove(string address, string group)
+        {
+            ConnectionBase.Instance.Execute("DELETE FROM GROUPADDRESS WHERE GROUPID = ? AND ADDRESS = ?", ID(group), address);
+        }
+
+        /// <summary>
+        /// Deletes the group and its addresses; false when there is no such group.
+        /// </summary>
+        public static bool Delete(string group)
+        {
+            long id = ID(group);
+            if (id == 0)
+            {
+                return false;
+            }
+            ConnectionBase.Instance.Execute("DELETE FROM GROUPADDRESS WHERE GROUPID = ?", id);
+            ConnectionBase.Instance.Execute("DELETE FROM EMAILGROUP WHERE ID = ?", id);
+            return true;
         }
 
         /// <summary>

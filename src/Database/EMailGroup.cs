@@ -13,5 +13,14 @@ namespace SydeNo.Database
             return ConnectionBase.Instance.GetTable(
                 "SELECT GROUPADDRESS.ADDRESS FROM GROUPADDRESS, EMAILGROUP WHERE GROUPADDRESS.GROUPID = EMAILGROUP.ID AND EMAILGROUP.NAME = ? ORDER BY GROUPADDRESS.ID", group);
         }
+
+        /// <summary>
+        /// The groups that hold the address, in the column NAME.
+        /// </summary>
+        public static DataTable GetGroupsBy(string address)
+        {
+            return ConnectionBase.Instance.GetTable(
+                "SELECT EMAILGROUP.NAME FROM GROUPADDRESS, EMAILGROUP WHERE GROUPADDRESS.GROUPID = EMAILGROUP.ID AND GROUPADDRESS.ADDRESS = ? ORDER BY EMAILGROUP.ID", address);
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 
 namespace SydeNo.Database
 {
@@ -20,6 +21,15 @@ namespace SydeNo.Database
                 database.Insert("EMAILADDRESS", "ADDRESS, MESSAGEID, FIELD", address.Address, message.ID, address.Field);
             }
             Messages.Cache.Add(message.SourcePath);
+        }
+
+        /// <summary>
+        /// Every stored message that the address was found in: its source, subject, field and time.
+        /// </summary>
+        public DataTable GetMessagesBy(string address)
+        {
+            return ConnectionBase.Instance.GetTable(
+                "SELECT MESSAGE.SOURCEPATH, MESSAGE.SUBJECT, EMAILADDRESS.FIELD, MESSAGE.TIMECREATED FROM EMAILADDRESS, MESSAGE WHERE EMAILADDRESS.MESSAGEID = MESSAGE.ID AND EMAILADDRESS.ADDRESS = ? ORDER BY MESSAGE.ID", address);
         }
     }
 }
