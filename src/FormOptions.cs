@@ -387,7 +387,7 @@ namespace SydeNo
 
         private void buttonSaveBloadWord_Click(object sender, EventArgs e)
         {
-            string[] words=textBoxBlackWord.Text.Split("\r".ToCharArray());
+            string[] words=textBoxBlackWord.Text.Split("\r\n".ToCharArray());
             List<string> list = new List<string>();
             foreach (string word in words)
             {

@@ -23,7 +23,7 @@ namespace SydeNo.Tests
                     App.Get<NumericUpDown>(form, "numericUpDownGroupNumber").Value = 7;
                     App.Get<NumericUpDown>(form, "numericUpDownTimeout").Value = 12;
                     App.Get<TextBox>(form, "textBoxExtensionList").Text = ".txt;.csv";
-                    App.Get<TextBox>(form, "textBoxBlackWord").Text = "casino\r\nlogin";
+                    App.Get<TextBox>(form, "textBoxBlackWord").Text = "casino\nlogin";
                     App.Call(form, "buttonSaveBloadWord_Click", null, EventArgs.Empty);
                     App.Call(form, "buttonSave_Click", null, EventArgs.Empty);
                 }
