@@ -55,7 +55,8 @@ namespace SydeNo.Tests
             File.WriteAllText(file, "Write to Ann@Shop.example or bob@shop.example; ann@shop.example again.");
             using (Main main = OpenMain())
             {
-                string[] lines = RunToEnd(main, () => App.Call(main, "AddSource", file));
+                DataObject dropped = new DataObject(DataFormats.FileDrop, new string[] { file });
+                string[] lines = RunToEnd(main, () => App.Call(main, "dataGridViewSource_DragDrop", null, new DragEventArgs(dropped, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)));
                 Assert.Equal(new string[] { "ann@shop.example", "bob@shop.example" }, lines);
                 Assert.True(MessageBase.Exists(file));
 

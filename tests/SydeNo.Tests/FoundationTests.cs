@@ -73,6 +73,11 @@ namespace SydeNo.Tests
                 App.Call(main, "OpenProject", old);
                 Assert.Equal(old, Settings.Projects.DefaultProject.Path);
                 Assert.Equal(old + ".prj", new Database.ConnectionString.Access(Setting.DatabaseConnectionString).DatabaseName);
+
+                string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+                File.WriteAllText(file, "after@switch.example");
+                Assert.NotSame(Iterating.CollectorManager.Instance, App.Get<Iterating.CollectorManager>(main, "theManager"));
+                Assert.Equal(new string[] { "after@switch.example" }, CollectingTests.RunToEnd(main, () => App.Call(main, "AddSource", file)));
             }
         }
 
