@@ -137,8 +137,8 @@ namespace SydeNo.Iterating
                 Interlocked.Increment(ref this.busy);
                 try
                 {
-                    this.Collect(item);
-                    item.SetStatus(this.stopping ? "Waiting" : "Done");
+                    string status = this.Collect(item);
+                    item.SetStatus(this.stopping ? "Waiting" : status);
                 }
                 catch (System.Exception ex)
                 {
@@ -166,7 +166,10 @@ namespace SydeNo.Iterating
             }
         }
 
-        private void Collect(JobItem item)
+        /// <summary>
+        /// Searches the item; returns its new status, "Done", or "Error" for a page that did not come.
+        /// </summary>
+        private string Collect(JobItem item)
         {
             switch (item.ItemType)
             {
@@ -178,18 +181,18 @@ namespace SydeNo.Iterating
                     {
                         if (this.stopping)
                         {
-                            return;
+                            break;
                         }
                         this.CollectFile(file, item);
                     }
                     break;
                 case "URL":
-                    this.CollectPage(item);
-                    break;
+                    return this.CollectPage(item);
                 case "Profile":
                     this.CollectProfile(item);
                     break;
             }
+            return "Done";
         }
 
         private void CollectFile(string path, JobItem item)
@@ -222,7 +225,7 @@ namespace SydeNo.Iterating
         /// <summary>
         /// Searches a page and queues the links on it that have not been searched.
         /// </summary>
-        private void CollectPage(JobItem item)
+        private string CollectPage(JobItem item)
         {
             WebPage page = new WebPage(item.Source);
             page.JobItemID = item.ID;
@@ -230,7 +233,7 @@ namespace SydeNo.Iterating
             {
                 page.Status = "Existed";
                 this.Met(page);
-                return;
+                return "Done";
             }
             try
             {
@@ -249,6 +252,7 @@ namespace SydeNo.Iterating
                     Queue.Instance.EnQueueURL(link, item.Depth + 1);
                 }
             }
+            return page.Status == "Error" ? "Error" : "Done";
         }
 
         /// <summary>

@@ -163,7 +163,7 @@ namespace SydeNo.Tests
                 Assert.Equal(url, FormGoogle.GoogleSearchString);
                 Assert.False(Setting.WebSiteWhileListOnly);
                 Assert.Contains("Can not download [" + url + "]", App.Output(main));
-                Assert.Equal(url, Database.Job.ShowList().Rows[1][5]);
+                Assert.Equal(new object[] { url, "Error" }, new object[] { Database.Job.ShowList().Rows[1][5], Database.Job.ShowList().Rows[1][6] });
             }
         }
 
