@@ -123,7 +123,6 @@ namespace SydeNo
                 if (i % size == 0)
                 {
                     names.Add(group + " " + (names.Count + 1));
-                    Create(names[names.Count - 1]);
                 }
                 CopyInto(addresses[i], names[names.Count - 1]);
             }

@@ -123,13 +123,11 @@ namespace SydeNo.MailGroup
 
         private void buttonDeleteAddress_Click(object sender, EventArgs e)
         {
-            List<string> chosen = new List<string>();
             foreach (string address in this.listBoxAddress.SelectedItems)
             {
-                chosen.Add(address);
                 Group.Remove(address, this.comboBoxGroup.Text);
             }
-            this.Done(chosen.Count + " email address(es) deleted from [" + this.comboBoxGroup.Text + "]");
+            this.Done(this.listBoxAddress.SelectedItems.Count + " email address(es) deleted from [" + this.comboBoxGroup.Text + "]");
         }
 
         private void buttonDeleteGroup_Click(object sender, EventArgs e)

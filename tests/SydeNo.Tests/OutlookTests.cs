@@ -47,7 +47,7 @@ namespace SydeNo.Tests
                 string[] lines = CollectingTests.RunToEnd(main, () => AddProfile(main, profile));
                 Array.Sort(lines);
                 Assert.Equal(new string[] { "ann@mail.example", "carl@mail.example", "dora@mail.example", "ed@mail.example", "lost.user@gone.example", "mailer-daemon@mx.home.example", "me@home.example", "team@home.example" }, lines);
-                Assert.Equal(new string[] { "lost.user@gone.example" }, Addresses("BouncedEmail"));
+                Assert.Equal(new string[] { "lost.user@gone.example" }, Group.Addresses("BouncedEmail"));
                 Assert.Equal("Thanks.", Database.ConnectionBase.Instance.GetValue("SELECT BODY FROM MESSAGE WHERE SUBJECT = ?", "Re: Hello").ToString().Trim());
 
                 lines = CollectingTests.RunToEnd(main, () => AddProfile(main, profile));
@@ -73,16 +73,6 @@ namespace SydeNo.Tests
             MessageBase file = new TextFile();
             file.Subject = "Undeliverable";
             Assert.False(EmailAddress.IsPossibleIncludedBouncedAddress(file));
-        }
-
-        private static List<string> Addresses(string group)
-        {
-            List<string> addresses = new List<string>();
-            foreach (System.Data.DataRow row in Database.EMailGroup.GetEmailListBy(group).Rows)
-            {
-                addresses.Add(row[0].ToString());
-            }
-            return addresses;
         }
     }
 }
