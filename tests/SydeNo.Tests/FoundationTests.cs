@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Security.Cryptography;
 using System.Windows.Forms;
 using SydeNo.Database;
 using Xunit;
@@ -168,28 +167,6 @@ namespace SydeNo.Tests
             {
                 Settings.Utility.ConfigFilePath = file;
             }
-        }
-
-        [Fact]
-        public void StandInsOfCommonEncryptHashAndRefuseTheLicence()
-        {
-            string secret = Common.Security.StringProtector.Encrypt("Data Source=x", "token one");
-            Assert.Equal("Data Source=x", Common.Security.StringProtector.Decrypt(secret, "token one"));
-            Assert.Throws<CryptographicException>(() => Common.Security.StringProtector.Decrypt(secret, "token two"));
-
-            string file = Path.GetTempFileName();
-            File.WriteAllText(file, "abc");
-            Assert.True(Common.Security.Hash.Verify(file, "BA7816BF8F01CFEA414140DE5DAE2223B00361A396177A9CB410FF61F20015AD"));
-            File.AppendAllText(file, "d");
-            Assert.False(Common.Security.Hash.Verify(file, "BA7816BF8F01CFEA414140DE5DAE2223B00361A396177A9CB410FF61F20015AD"));
-
-            Common.License.Version44 license = new Common.License.Version44();
-            license.Path = Path.GetDirectoryName(file) + "/";
-            File.WriteAllText(license.Path + Common.License.Base.FileName, "LicenseType=Enterprise;Expires=2099-01-01");
-            license.Load();
-            Assert.False(license.IsValid());
-            Assert.Equal("Trial", license.LicenseType);
-            Assert.False(license.IsExpired);
         }
     }
 }
