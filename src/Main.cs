@@ -941,6 +941,8 @@ namespace SydeNo
                 }
                 int rowindex = this.dataGridViewSource.SelectedCells[0].RowIndex;
 
+                // An open edit of the name cell is ended first; ended later, its rename would save the old status.
+                this.dataGridViewSource.EndEdit();
                 Job theJob = this.LoadFrom(rowindex);
                 theJob.Enable();
 

@@ -182,11 +182,14 @@ namespace SydeNo.Tests
                 App.Call(main, "toolStripButtonDelete_Click", null, EventArgs.Empty);
                 Assert.Contains("Can not delete current job.", App.Output(main));
 
-                grid.CurrentCell = grid.Rows[2].Cells[0];
+                // Chosen by its name cell, which opens for editing as a click would.
+                grid.CurrentCell = grid.Rows[2].Cells[1];
+                grid.BeginEdit(true);
                 App.Call(main, "enableAJobToolStripMenuItem_Click", null, EventArgs.Empty);
                 Assert.NotEqual(first.ID, Queue.Instance.CurrentJob.ID);
                 Assert.Equal("Enabled", grid.Rows[2].Cells[2].Value);
                 Assert.Equal("Disabled", grid.Rows[0].Cells[2].Value);
+                Assert.Equal("Enabled", Database.ConnectionBase.Instance.GetValue("SELECT STATUS FROM JOB WHERE ID = ?", Queue.Instance.CurrentJob.ID));
 
                 grid.CurrentCell = grid.Rows[2].Cells[1];
                 grid.BeginEdit(true);
