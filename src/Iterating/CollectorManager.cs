@@ -203,23 +203,32 @@ namespace SydeNo.Iterating
                 return;
             }
             file.JobItemID = item.ID;
-            if (MessageBase.Exists(path))
+            this.Search(file, file.Load, "Can not read");
+        }
+
+        /// <summary>
+        /// Loads the message unless its source was searched before ("Existed"); a load that fails
+        /// makes it "Error". The message is reported either way.
+        /// </summary>
+        private void Search(MessageBase message, Action load, string failure)
+        {
+            if (MessageBase.Exists(message.SourcePath))
             {
-                file.Status = "Existed";
+                message.Status = "Existed";
             }
             else
             {
                 try
                 {
-                    file.Load();
+                    load();
                 }
                 catch (System.Exception ex)
                 {
-                    file.Status = "Error";
-                    this.Fail("Can not read [" + path + "]: " + ex.Message);
+                    message.Status = "Error";
+                    this.Fail(failure + " [" + message.SourcePath + "]: " + ex.Message);
                 }
             }
-            this.Met(file);
+            this.Met(message);
         }
 
         /// <summary>
@@ -229,22 +238,7 @@ namespace SydeNo.Iterating
         {
             WebPage page = new WebPage(item.Source);
             page.JobItemID = item.ID;
-            if (MessageBase.Exists(item.Source))
-            {
-                page.Status = "Existed";
-                this.Met(page);
-                return "Done";
-            }
-            try
-            {
-                page.Load();
-            }
-            catch (System.Exception ex)
-            {
-                page.Status = "Error";
-                this.Fail("Can not download [" + item.Source + "]: " + ex.Message);
-            }
-            this.Met(page);
+            this.Search(page, page.Load, "Can not download");
             foreach (string link in page.Links)
             {
                 if (!MessageBase.Exists(link))
