@@ -1205,8 +1205,14 @@ namespace SydeNo
                     break;
 
                 case "SQLServer":
-                    // For SQL Server, the current database is deleted before Create builds it
-                    // again.
+                    // SQL Server projects get their own database, named as the project file, in
+                    // the new settings. It is deleted before Create builds it again; the current
+                    // project's database stays.
+                    SydeNo.Database.ConnectionString.SQLAuthentication theServer = new SydeNo.Database.ConnectionString.SQLAuthentication(databaseString);
+                    theServer.DatabaseName = fileName;
+                    Setting.CurrentDatabaseType = SydeNo.Database.DatabaseType.SQLServer;
+                    Setting.DatabaseConnectionString = Common.Security.StringProtector.Encrypt(theServer.ToString(), Setting.Token);
+                    Setting.DatabaseConnectionStringIsEncrypted = true;
                     SydeNo.Database.ConnectionBase.Instance.Delete();
                     break;
 
