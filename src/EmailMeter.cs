@@ -36,11 +36,15 @@ namespace SydeNo
             }
         }
 
+        /// <summary>
+        /// Clears the counts; the lines are kept until Save.
+        /// </summary>
         public void Reset()
         {
             lock (this.lines)
             {
-                this.lines.Clear();
+                this.Count = 0;
+                this.EmailAddressNumber = 0;
             }
         }
 

@@ -59,6 +59,7 @@ namespace SydeNo.Tests
                 string[] lines = RunToEnd(main, () => App.Call(main, "dataGridViewSource_DragDrop", null, new DragEventArgs(dropped, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)));
                 Assert.Equal(new string[] { "ann@shop.example", "bob@shop.example" }, lines);
                 Assert.True(MessageBase.Exists(file));
+                Assert.Contains("[" + file + "]: ", File.ReadAllText(Path.Combine(Settings.List.ApplicationPath, "SydeNo.log")));
 
                 lines = RunToEnd(main, () => App.Call(main, "AddSource", file));
                 Assert.Empty(lines);
