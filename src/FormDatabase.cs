@@ -60,7 +60,7 @@ namespace SydeNo
             switch (type)
             {
                 case "Access":
-                    this.tabControlDB.SelectTab(0);
+                    this.tabControlDB.SelectTab(this.tabPageAccess);
 
                     Database.ConnectionString.Access accessConnectionString = new Database.ConnectionString.Access(connectionString);
                     this.textBoxDatabaseFolder.Text = Path.GetDirectoryName(accessConnectionString.DatabaseName);
@@ -69,7 +69,7 @@ namespace SydeNo
 
                     break;
                 case "SQLServer":
-                    this.tabControlDB.SelectTab(1);
+                    this.tabControlDB.SelectTab(this.tabPageSQL);
 
                     Database.ConnectionString.SQLAuthentication sqlConnectionString = new Database.ConnectionString.SQLAuthentication(connectionString);
 
@@ -274,7 +274,7 @@ namespace SydeNo
                 string newfile = Path.GetDirectoryName(Settings.Projects.DefaultProject.Path) + "\\" + this.textBoxProjectName.Text;
 
                 // The file is copied and the old one is kept. If the target already exists, Copy
-                // throws, the error is logged and the form stays open.
+                // throws, the error is logged and shown, and the form stays open.
                 File.Copy(oldFile, newfile);
 
                 // The copy becomes the default project before the reset, so the reset picks up the
@@ -288,6 +288,7 @@ namespace SydeNo
             catch (Exception er)
             {
                 Log.Add(er);
+                MessageBox.Show(er.Message);
             }
         }
 

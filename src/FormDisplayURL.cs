@@ -12,6 +12,7 @@ namespace SydeNo
             // Must be set before ShowDialog, since Load reads URL while the dialog opens.
             URL = theAddress;
             formDisplayURL.ShowDialog();
+            formDisplayURL.Dispose();
         }
 
         public FormDisplayURL()

@@ -41,7 +41,10 @@ namespace SydeNo
 
         private void FormGoogle_Load(object sender, EventArgs e)
         {
+            // Shows the setting without the handler, which would turn white-list only off.
+            this.checkBoxRoaming.CheckedChanged -= this.checkBoxRoaming_CheckedChanged;
             checkBoxRoaming.Checked = !Setting.WebSiteWhileListOnly;
+            this.checkBoxRoaming.CheckedChanged += this.checkBoxRoaming_CheckedChanged;
         }
     }
 }

@@ -878,7 +878,8 @@ namespace SydeNo
 
         /// <summary>
         /// Builds a Job from grid cells 0, 1 and 2. TimeCreated is always set to now, not read from
-        /// the grid. If parsing fails, the error is logged and a partly filled Job is returned.
+        /// the grid. If parsing fails, the error is logged and null is returned, so no partly filled
+        /// Job is enabled or saved.
         /// </summary>
         private Job LoadFrom(int rowindex)
         {
@@ -893,6 +894,7 @@ namespace SydeNo
             catch (Exception ex)
             {
                 Log.Add(ex);
+                return null;
             }
             return theItem;
         }
@@ -944,6 +946,10 @@ namespace SydeNo
                 // An open edit of the name cell is ended first; ended later, its rename would save the old status.
                 this.dataGridViewSource.EndEdit();
                 Job theJob = this.LoadFrom(rowindex);
+                if (theJob == null)
+                {
+                    return;
+                }
                 theJob.Enable();
 
                 // The enabled job becomes the queue's current job, which is the one that Start and
@@ -1054,6 +1060,10 @@ namespace SydeNo
                 if (e.ColumnIndex == 1)
                 {
                     Job theItem = LoadFrom(e.RowIndex);
+                    if (theItem == null)
+                    {
+                        return;
+                    }
                     theItem.Name = this.dataGridViewSource.CurrentCell.Value.ToString();
                     theItem.Save();
                     // Refreshed once the edit has ended: rebinding while it is still open commits
