@@ -341,7 +341,6 @@ namespace SydeNo
             numericUpDownGroupNumber.Value = Setting.NumberPerGroupForSplitting;
             numericUpDownTimeout.Value = Messages.Web.HttpClient.TimeoutSeconds;
 
-            List<string> list = Setting.URLBlackwordList;
             string str = "";
 
             foreach (string item in Messages.Web.BlackKeyWordList.Instance.BlackKeyWord)

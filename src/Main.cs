@@ -437,8 +437,7 @@ namespace SydeNo
             bool IsFile = Clipboard.ContainsFileDropList();
             if (IsFile)
             {
-                StringCollection theCollection;
-                theCollection = Clipboard.GetFileDropList();
+                StringCollection theCollection = Clipboard.GetFileDropList();
                 foreach (string temp in theCollection)
                 {
                     AddSource(temp);

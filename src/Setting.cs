@@ -51,7 +51,7 @@ namespace SydeNo
                 }
                 catch (Exception ex)
                 {
-                    if (!(ex.Message == "Padding is invalid and cannot be removed.")) //Other users may get this error.But it can not be fix.
+                    if (ex.Message != "Padding is invalid and cannot be removed.") //Other users may get this error.But it can not be fix.
                     {
                         Log.Add(ex);
                     }
@@ -73,8 +73,7 @@ namespace SydeNo
             {
                 try
                 {
-                    string str = "";
-                    str = Settings.Utility.Get("DatabaseConnectionString");
+                    string str = Settings.Utility.Get("DatabaseConnectionString");
                     if (str == "")
                     {
                         str = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source="
@@ -89,7 +88,7 @@ namespace SydeNo
                 }
                 catch (Exception ex)
                 {
-                    if (!(ex.Message == "Padding is invalid and cannot be removed.")) //Other users may get this error.But it can not be fix.
+                    if (ex.Message != "Padding is invalid and cannot be removed.") //Other users may get this error.But it can not be fix.
                     {
                         Log.Add(ex);
                     }
@@ -150,8 +149,7 @@ namespace SydeNo
                 try
                 {
 
-                    string str = "";
-                    str = Settings.Utility.Get("TextFileExtensionList");
+                    string str = Settings.Utility.Get("TextFileExtensionList");
                     if (str == "")
                     {
                         str = ".txt;.html;.htm;.log";
@@ -177,8 +175,7 @@ namespace SydeNo
                 try
                 {
 
-                    string str = "";
-                    str = Settings.Utility.Get("WebSiteWhileListOnly");
+                    string str = Settings.Utility.Get("WebSiteWhileListOnly");
                     if (str == "")
                     {
                         str = "true";
@@ -205,8 +202,7 @@ namespace SydeNo
                 try
                 {
 
-                    string str = "";
-                    str = Settings.Utility.Get("SelfCheckTime");
+                    string str = Settings.Utility.Get("SelfCheckTime");
                     if (str == "")
                     {
                         return DateTime.MinValue;
@@ -233,8 +229,7 @@ namespace SydeNo
                 try
                 {
 
-                    string str = "";
-                    str = Settings.Utility.Get("SelfCheckResult");
+                    string str = Settings.Utility.Get("SelfCheckResult");
                     if (str == "")
                     {
                         str = "false";
@@ -268,8 +263,7 @@ namespace SydeNo
                 try
                 {
 
-                    string str = "";
-                    str = Settings.Utility.Get("MaxThreadNumber");
+                    string str = Settings.Utility.Get("MaxThreadNumber");
                     if (str == "")
                     {
                         return 20;
@@ -291,8 +285,7 @@ namespace SydeNo
         {
             get
             {
-                string str = "";
-                str = Settings.Utility.Get("LinkforLatestVersion");
+                string str = Settings.Utility.Get("LinkforLatestVersion");
                 if (str == "")
                 {
                     return "http://vendor-site.example/download/version.html";
@@ -301,7 +294,7 @@ namespace SydeNo
             }
             set
             {
-                Settings.Utility.Set("LinkforLatestVersion", value.ToString());
+                Settings.Utility.Set("LinkforLatestVersion", value);
                 Load();
             }
         }
@@ -310,8 +303,7 @@ namespace SydeNo
         {
             get
             {
-                string str = "";
-                str = Settings.Utility.Get("LinkforBuyNow");
+                string str = Settings.Utility.Get("LinkforBuyNow");
                 if (str == "")
                 {
                     return "http://vendor-site.example/licenseemailshop.htm?linkid=appm";
@@ -320,7 +312,7 @@ namespace SydeNo
             }
             set
             {
-                Settings.Utility.Set("LinkforBuyNow", value.ToString());
+                Settings.Utility.Set("LinkforBuyNow", value);
                 Load();
             }
         }
@@ -329,8 +321,7 @@ namespace SydeNo
         {
             get
             {
-                string str = "";
-                str = Settings.Utility.Get("LinkforFAQ");
+                string str = Settings.Utility.Get("LinkforFAQ");
                 if (str == "")
                 {
                     return "http://www.vendor-site.example/blog/?p=69";
@@ -339,7 +330,7 @@ namespace SydeNo
             }
             set
             {
-                Settings.Utility.Set("LinkforFAQ", value.ToString());
+                Settings.Utility.Set("LinkforFAQ", value);
                 Load();
             }
         }
@@ -382,8 +373,7 @@ namespace SydeNo
             {
                 try
                 {
-                    string str = "";
-                    str = Settings.Utility.Get("SMTPServer");
+                    string str = Settings.Utility.Get("SMTPServer");
                     if (str == "")
                     {
                         return "";
@@ -394,7 +384,7 @@ namespace SydeNo
                 }
                 catch (Exception ex)
                 {
-                    if (!(ex.Message == "Padding is invalid and cannot be removed.")) //Other users may get this error.But it can not be fix.
+                    if (ex.Message != "Padding is invalid and cannot be removed.") //Other users may get this error.But it can not be fix.
                     {
                         Log.Add(ex);
                     }
@@ -418,8 +408,7 @@ namespace SydeNo
             {
                 try
                 {
-                    string str = "";
-                    str = Settings.Utility.Get("SMTPServer2");
+                    string str = Settings.Utility.Get("SMTPServer2");
                     if (str == "")
                     {
                         return "";
@@ -430,7 +419,7 @@ namespace SydeNo
                 }
                 catch (Exception ex)
                 {
-                    if (!(ex.Message == "Padding is invalid and cannot be removed.")) //Other users may get this error.But it can not be fix.
+                    if (ex.Message != "Padding is invalid and cannot be removed.") //Other users may get this error.But it can not be fix.
                     {
                         Log.Add(ex);
                     }
@@ -445,7 +434,7 @@ namespace SydeNo
         {
             set
             {
-                Settings.Utility.Set("SMTPEMAILReplyTo", value.ToString());
+                Settings.Utility.Set("SMTPEMAILReplyTo", value);
             }
 
             get
@@ -458,8 +447,7 @@ namespace SydeNo
         {
             get
             {
-                string str = "";
-                str = Settings.Utility.Get("TemplateMessageID");
+                string str = Settings.Utility.Get("TemplateMessageID");
                 if (str == "")
                 {
                     return 0;
@@ -480,8 +468,7 @@ namespace SydeNo
                 try
                 {
 
-                    string str = "";
-                    str = Settings.Utility.Get("NumberPerGroupForSplitting");
+                    string str = Settings.Utility.Get("NumberPerGroupForSplitting");
                     if (str == "")
                     {
                         return 20;
@@ -506,8 +493,7 @@ namespace SydeNo
                 try
                 {
 
-                    string str = "";
-                    str = Settings.Utility.Get("WebPageDownloadTimeoutSeconds");
+                    string str = Settings.Utility.Get("WebPageDownloadTimeoutSeconds");
                     if (str == "")
                     {
                         return 8;
@@ -547,7 +533,7 @@ namespace SydeNo
             }
             set
             {
-                Settings.Utility.Set("WhiteList", value.ToString());
+                Settings.Utility.Set("WhiteList", value);
                 Load();
             }
         }
