@@ -28,7 +28,7 @@ namespace SydeNo
         private Label label5;
         private TextBox textBoxDatabase;
         private Label label4;
-        private Button buttonSaveSQLA;
+        private Button buttonSaveSQL;
         private Button buttonSelectFolder;
         private CheckBox checkBoxVersion2005;
         private Button buttonFile;
@@ -321,7 +321,7 @@ namespace SydeNo
             this.textBoxDatabaseFolder = new System.Windows.Forms.TextBox();
             this.tabPageSQL = new System.Windows.Forms.TabPage();
             this.checkBoxVersion2005 = new System.Windows.Forms.CheckBox();
-            this.buttonSaveSQLA = new System.Windows.Forms.Button();
+            this.buttonSaveSQL = new System.Windows.Forms.Button();
             this.checkBoxEncyptedSQL = new System.Windows.Forms.CheckBox();
             this.textBoxPassword = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
@@ -334,19 +334,19 @@ namespace SydeNo
             this.buttonTestSQL = new System.Windows.Forms.Button();
             this.folderBrowserDialog = new System.Windows.Forms.FolderBrowserDialog();
             this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
-            this.ProjectName = new System.Windows.Forms.TabPage();
+            this.tabPageProjectName = new System.Windows.Forms.TabPage();
             this.buttonChange = new System.Windows.Forms.Button();
             this.textBoxProjectName = new System.Windows.Forms.TextBox();
             this.textBoxPath = new System.Windows.Forms.TextBox();
             this.tabControlDB.SuspendLayout();
             this.tabPageAccess.SuspendLayout();
             this.tabPageSQL.SuspendLayout();
-            this.ProjectName.SuspendLayout();
+            this.tabPageProjectName.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControlDB
             // 
-            this.tabControlDB.Controls.Add(this.ProjectName);
+            this.tabControlDB.Controls.Add(this.tabPageProjectName);
             this.tabControlDB.Controls.Add(this.tabPageAccess);
             this.tabControlDB.Controls.Add(this.tabPageSQL);
             this.tabControlDB.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -456,7 +456,7 @@ namespace SydeNo
             // tabPageSQL
             // 
             this.tabPageSQL.Controls.Add(this.checkBoxVersion2005);
-            this.tabPageSQL.Controls.Add(this.buttonSaveSQLA);
+            this.tabPageSQL.Controls.Add(this.buttonSaveSQL);
             this.tabPageSQL.Controls.Add(this.checkBoxEncyptedSQL);
             this.tabPageSQL.Controls.Add(this.textBoxPassword);
             this.tabPageSQL.Controls.Add(this.label6);
@@ -487,15 +487,15 @@ namespace SydeNo
             this.checkBoxVersion2005.Text = "SQL Server 2005";
             this.checkBoxVersion2005.UseVisualStyleBackColor = true;
             // 
-            // buttonSaveSQLA
+            // buttonSaveSQL
             // 
-            this.buttonSaveSQLA.Location = new System.Drawing.Point(318, 137);
-            this.buttonSaveSQLA.Name = "buttonSaveSQLA";
-            this.buttonSaveSQLA.Size = new System.Drawing.Size(75, 23);
-            this.buttonSaveSQLA.TabIndex = 13;
-            this.buttonSaveSQLA.Text = "Save";
-            this.buttonSaveSQLA.UseVisualStyleBackColor = true;
-            this.buttonSaveSQLA.Click += new System.EventHandler(this.buttonSaveSQL_Click);
+            this.buttonSaveSQL.Location = new System.Drawing.Point(318, 137);
+            this.buttonSaveSQL.Name = "buttonSaveSQL";
+            this.buttonSaveSQL.Size = new System.Drawing.Size(75, 23);
+            this.buttonSaveSQL.TabIndex = 13;
+            this.buttonSaveSQL.Text = "Save";
+            this.buttonSaveSQL.UseVisualStyleBackColor = true;
+            this.buttonSaveSQL.Click += new System.EventHandler(this.buttonSaveSQL_Click);
             // 
             // checkBoxEncyptedSQL
             // 
@@ -585,17 +585,17 @@ namespace SydeNo
             this.buttonTestSQL.UseVisualStyleBackColor = true;
             this.buttonTestSQL.Click += new System.EventHandler(this.buttonTestSQL_Click);
             // 
-            // ProjectName
+            // tabPageProjectName
             // 
-            this.ProjectName.Controls.Add(this.textBoxPath);
-            this.ProjectName.Controls.Add(this.textBoxProjectName);
-            this.ProjectName.Controls.Add(this.buttonChange);
-            this.ProjectName.Location = new System.Drawing.Point(4, 22);
-            this.ProjectName.Name = "ProjectName";
-            this.ProjectName.Size = new System.Drawing.Size(415, 181);
-            this.ProjectName.TabIndex = 2;
-            this.ProjectName.Text = "Project Name";
-            this.ProjectName.UseVisualStyleBackColor = true;
+            this.tabPageProjectName.Controls.Add(this.textBoxPath);
+            this.tabPageProjectName.Controls.Add(this.textBoxProjectName);
+            this.tabPageProjectName.Controls.Add(this.buttonChange);
+            this.tabPageProjectName.Location = new System.Drawing.Point(4, 22);
+            this.tabPageProjectName.Name = "tabPageProjectName";
+            this.tabPageProjectName.Size = new System.Drawing.Size(415, 181);
+            this.tabPageProjectName.TabIndex = 2;
+            this.tabPageProjectName.Text = "Project Name";
+            this.tabPageProjectName.UseVisualStyleBackColor = true;
             // 
             // buttonChange
             // 
@@ -640,15 +640,15 @@ namespace SydeNo
             this.tabPageAccess.PerformLayout();
             this.tabPageSQL.ResumeLayout(false);
             this.tabPageSQL.PerformLayout();
-            this.ProjectName.ResumeLayout(false);
-            this.ProjectName.PerformLayout();
+            this.tabPageProjectName.ResumeLayout(false);
+            this.tabPageProjectName.PerformLayout();
             this.ResumeLayout(false);
 
         }
         #endregion
 
         private OpenFileDialog openFileDialog;
-        private TabPage ProjectName;
+        private TabPage tabPageProjectName;
         private TextBox textBoxProjectName;
         private Button buttonChange;
         private TextBox textBoxPath;

@@ -15,25 +15,25 @@ namespace SydeNo
 
         private void InitializeComponent()
         {
-            this.webBrowserBuyIt = new System.Windows.Forms.WebBrowser();
+            this.webBrowser = new System.Windows.Forms.WebBrowser();
             this.SuspendLayout();
             // 
-            // webBrowserBuyIt
+            // webBrowser
             // 
-            this.webBrowserBuyIt.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.webBrowserBuyIt.Location = new System.Drawing.Point(0, 0);
-            this.webBrowserBuyIt.MinimumSize = new System.Drawing.Size(20, 20);
-            this.webBrowserBuyIt.Name = "webBrowserBuyIt";
-            this.webBrowserBuyIt.Size = new System.Drawing.Size(680, 487);
-            this.webBrowserBuyIt.TabIndex = 0;
-            this.webBrowserBuyIt.Url = new System.Uri("", System.UriKind.Relative);
+            this.webBrowser.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.webBrowser.Location = new System.Drawing.Point(0, 0);
+            this.webBrowser.MinimumSize = new System.Drawing.Size(20, 20);
+            this.webBrowser.Name = "webBrowser";
+            this.webBrowser.Size = new System.Drawing.Size(680, 487);
+            this.webBrowser.TabIndex = 0;
+            this.webBrowser.Url = new System.Uri("", System.UriKind.Relative);
             // 
             // FormDisplayURL
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(680, 487);
-            this.Controls.Add(this.webBrowserBuyIt);
+            this.Controls.Add(this.webBrowser);
             this.Name = "FormDisplayURL";
             this.ShowIcon = false;
             this.Text = "License";
@@ -42,6 +42,6 @@ namespace SydeNo
             this.ResumeLayout(false);
         }
 
-        private System.Windows.Forms.WebBrowser webBrowserBuyIt;
+        private System.Windows.Forms.WebBrowser webBrowser;
     }
 }

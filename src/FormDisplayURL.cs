@@ -22,7 +22,7 @@ namespace SydeNo
 
         private void FormDisplayURL_Load(object sender, EventArgs e)
         {
-            webBrowserBuyIt.Navigate(URL);
+            webBrowser.Navigate(URL);
         }
 
     }

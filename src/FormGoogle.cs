@@ -21,7 +21,7 @@ namespace SydeNo
             // Static, so the caller reads it after Close.
             GoogleSearchString = textBoxURL.Text;
             this.checkBoxRoaming.Checked = true;
-            Setting.WebSiteWhileListOnly = false;
+            Setting.WebSiteWhiteListOnly = false;
             this.Close();
         }
 
@@ -36,14 +36,14 @@ namespace SydeNo
             // Undoes any uncheck so roaming stays on; setting the same value raises no further
             // CheckedChanged.
             this.checkBoxRoaming.Checked = true;
-            Setting.WebSiteWhileListOnly = false;
+            Setting.WebSiteWhiteListOnly = false;
         }
 
         private void FormGoogle_Load(object sender, EventArgs e)
         {
             // Shows the setting without the handler, which would turn white-list only off.
             this.checkBoxRoaming.CheckedChanged -= this.checkBoxRoaming_CheckedChanged;
-            checkBoxRoaming.Checked = !Setting.WebSiteWhileListOnly;
+            checkBoxRoaming.Checked = !Setting.WebSiteWhiteListOnly;
             this.checkBoxRoaming.CheckedChanged += this.checkBoxRoaming_CheckedChanged;
         }
     }

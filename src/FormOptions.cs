@@ -316,7 +316,7 @@ namespace SydeNo
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Tag = "";
             this.Text = "Options";
-            this.Load += new System.EventHandler(this.FormExtensionList_Load);
+            this.Load += new System.EventHandler(this.FormOptions_Load);
             this.tabControl.ResumeLayout(false);
             this.tabPageGeneral.ResumeLayout(false);
             this.tabPageGeneral.PerformLayout();
@@ -332,9 +332,9 @@ namespace SydeNo
         }
         #endregion
 
-        private void FormExtensionList_Load(object sender, System.EventArgs e)
+        private void FormOptions_Load(object sender, System.EventArgs e)
         {
-            checkBoxRoaming.Checked = !Setting.WebSiteWhileListOnly;
+            checkBoxRoaming.Checked = !Setting.WebSiteWhiteListOnly;
             textBoxExtensionList.Text = Setting.TextFileExtensionList;
 
             numericUpDownMaxThreadNumber.Value = Setting.MaxThreadNumber;
@@ -362,7 +362,7 @@ namespace SydeNo
 
         private void checkBoxRoaming_CheckedChanged(object sender, System.EventArgs e)
         {
-            Setting.WebSiteWhileListOnly = !checkBoxRoaming.Checked;
+            Setting.WebSiteWhiteListOnly = !checkBoxRoaming.Checked;
         }
 
         private void numericUpDownMaxThreadNumber_ValueChanged(object sender, EventArgs e)

@@ -250,13 +250,13 @@ namespace SydeNo
             }
             string theBody = ((Messages.EMAIL)bouncedemail).Body;
             
-            List<Messages.EmailAddress> address = Messages.EmailAddress.GetBy(
+            List<Messages.EmailAddress> addresses = Messages.EmailAddress.GetBy(
                 theBody, "Body");
-            foreach (Messages.EmailAddress address2 in address)
+            foreach (Messages.EmailAddress address in addresses)
             {
                 // Every address found in the body goes to "BouncedEmail". This group is not
                 // deduplicated here the way SavedEmailAddress is.
-                Group.CopyInto(address2.Address, "BouncedEmail");
+                Group.CopyInto(address.Address, "BouncedEmail");
             }
         }
         
@@ -368,28 +368,28 @@ namespace SydeNo
             this.Cursor = Cursors.WaitCursor;
             // Both selections are read before rebinding, because setting DataSource changes the
             // selection.
-            int index = listBoxGroup.SelectedIndex;
-            int index2 = listBoxEmail.SelectedIndex;
+            int groupIndex = listBoxGroup.SelectedIndex;
+            int emailIndex = listBoxEmail.SelectedIndex;
 
             listBoxGroup.DataSource = Group.List();
 
             try
             {
                 // With nothing selected before, the first group is shown.
-                if (index < 0)
+                if (groupIndex < 0)
                 {
-                    index = 0;
+                    groupIndex = 0;
                 }
                 listBoxGroup.SelectedItems.Clear();
-                listBoxGroup.SelectedIndex = index;
+                listBoxGroup.SelectedIndex = groupIndex;
 
                 string group = ((System.Data.DataRowView)listBoxGroup.SelectedValue).Row[0].ToString();
 
                 listBoxEmail.DataSource = Database.EMailGroup.GetEmailListBy(group);
 
                 listBoxEmail.SelectedItems.Clear();
-                // If no email was selected before, index2 is -1, which clears the selection.
-                listBoxEmail.SelectedIndex = index2;
+                // If no email was selected before, emailIndex is -1, which clears the selection.
+                listBoxEmail.SelectedIndex = emailIndex;
             }
             catch
             {
@@ -410,24 +410,24 @@ namespace SydeNo
             DisplayJobs();
         }
 
-        private void AddWebSource(string one)
+        private void AddWebSource(string url)
         {
             // A URL that already has a stored message is refused and never queued.
-            if (Messages.MessageBase.Exists(one))
+            if (Messages.MessageBase.Exists(url))
             {
-                ucOutputMessage.Display("This URL has been searched. " + one, false);
+                ucOutputMessage.Display("This URL has been searched. " + url, false);
                 return;
             }
 
             // In white-list-only mode, the URL is also added to the white list, which is then
             // saved to settings.
-            if (Setting.WebSiteWhileListOnly)
+            if (Setting.WebSiteWhiteListOnly)
             {
-                Queue.Instance.CurrentWhiteList.Add(one);
+                Queue.Instance.CurrentWhiteList.Add(url);
                 Setting.WhiteList = Queue.Instance.CurrentWhiteList.ToString();
             }
 
-            Queue.Instance.EnQueueURL(one, 0);
+            Queue.Instance.EnQueueURL(url, 0);
             Start();
             DisplayJobs();
         }
@@ -438,9 +438,9 @@ namespace SydeNo
             if (IsFile)
             {
                 StringCollection theCollection = Clipboard.GetFileDropList();
-                foreach (string temp in theCollection)
+                foreach (string path in theCollection)
                 {
-                    AddSource(temp);
+                    AddSource(path);
                 }
                 return;
             }
@@ -577,9 +577,9 @@ namespace SydeNo
             // GetData returns the dropped paths as an array, and each path is queued and started
             // on its own.
             object dataObject = e.Data.GetData(DataFormats.FileDrop, true);
-            foreach (object temp in (object[])dataObject)
+            foreach (object path in (object[])dataObject)
             {
-                AddSource(temp.ToString());
+                AddSource(path.ToString());
             }
             DisplayJobs();
         }
@@ -1091,13 +1091,13 @@ namespace SydeNo
 
         private void clickHereToShowHowToSearchEmailAddressFromOneWebsiteOnlyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string copyFileName = "http://demo-blog.example/";
+            string url = "http://demo-blog.example/";
             // This sets white-list-only mode for the rest of the session, not only for this demo.
-            Setting.WebSiteWhileListOnly=true;
+            Setting.WebSiteWhiteListOnly=true;
 
-            System.Windows.Forms.MessageBox.Show("After click OK button, will search email address from web site: [" + copyFileName + "]. When finished, result will be saved into a text file, and open for you", "SydeNo");
-            ucOutputMessage.DisplayGoodNews("Demo: Search email address from one web site for you: " + copyFileName);
-            this.AddWebSource(copyFileName);
+            System.Windows.Forms.MessageBox.Show("After click OK button, will search email address from web site: [" + url + "]. When finished, result will be saved into a text file, and open for you", "SydeNo");
+            ucOutputMessage.DisplayGoodNews("Demo: Search email address from one web site for you: " + url);
+            this.AddWebSource(url);
         }
 
         private void newToolStripMenuItem1_Click(object sender, EventArgs e)

@@ -18,8 +18,8 @@ namespace SydeNo
             Dashboard.LatestVersion.SettingLinkforLatestVersion = LinkforLatestVersion;
             Messages.TextFile.SettingTextFileExtensionList = TextFileExtensionList;
             Messages.TextFile.SettingPastedTextFileLocation = PastedTextFileLocation;
-            Iterating.Queue.SettingWebSiteWhileListOnly = WebSiteWhileListOnly;
-            Messages.Web.List.WebSiteWhileListOnly = WebSiteWhileListOnly;
+            Iterating.Queue.SettingWebSiteWhiteListOnly = WebSiteWhiteListOnly;
+            Messages.Web.List.WebSiteWhiteListOnly = WebSiteWhiteListOnly;
             Messages.Web.HttpClient.TimeoutSeconds = WebPageDownloadTimeoutSeconds;
             Iterating.CollectorManager.MaxiumCollectorNumber = MaxThreadNumber;
 
@@ -168,7 +168,7 @@ namespace SydeNo
             }
         }
 
-        public static bool WebSiteWhileListOnly
+        public static bool WebSiteWhiteListOnly
         {
             get
             {
@@ -189,7 +189,7 @@ namespace SydeNo
             }
             set
             {
-                Messages.Web.List.WebSiteWhileListOnly = value;
+                Messages.Web.List.WebSiteWhiteListOnly = value;
                 Settings.Utility.Set("WebSiteWhileListOnly", value.ToString());
                 Load();
             }

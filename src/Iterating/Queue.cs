@@ -14,7 +14,7 @@ namespace SydeNo.Iterating
     {
         public static Queue Instance;
 
-        public static bool SettingWebSiteWhileListOnly;
+        public static bool SettingWebSiteWhiteListOnly;
 
         public Job CurrentJob;
 
@@ -62,7 +62,7 @@ namespace SydeNo.Iterating
             {
                 return;
             }
-            if (SettingWebSiteWhileListOnly && !this.CurrentWhiteList.Contains(url))
+            if (SettingWebSiteWhiteListOnly && !this.CurrentWhiteList.Contains(url))
             {
                 return;
             }

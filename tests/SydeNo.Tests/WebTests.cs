@@ -92,7 +92,7 @@ namespace SydeNo.Tests
             using (Site site = new Site(Pages()))
             using (Main main = CollectingTests.OpenMain())
             {
-                Setting.WebSiteWhileListOnly = true;
+                Setting.WebSiteWhiteListOnly = true;
                 Setting.URLBlackwordList = new List<string> { "casino" };
                 BlackKeyWordList.Instance.Add(Setting.URLBlackwordList);
                 string[] lines = CollectingTests.RunToEnd(main, () => App.Answering(
@@ -119,7 +119,7 @@ namespace SydeNo.Tests
             using (Site site = new Site(Pages()))
             using (Main main = CollectingTests.OpenMain())
             {
-                Setting.WebSiteWhileListOnly = false;
+                Setting.WebSiteWhiteListOnly = false;
                 Clipboard.SetText(site.Url("/roam.html"));
                 string[] lines = CollectingTests.RunToEnd(main, () => App.Call(main, "pasteToolStripMenuItem_Click", null, EventArgs.Empty));
                 Assert.Equal(new string[] { "c@other.example" }, lines);
@@ -145,7 +145,7 @@ namespace SydeNo.Tests
         {
             using (Main main = CollectingTests.OpenMain())
             {
-                Setting.WebSiteWhileListOnly = true;
+                Setting.WebSiteWhiteListOnly = true;
                 App.Answering(() => App.Call(main, "toolStripButtonAddGoogle_Click", null, EventArgs.Empty), form =>
                 {
                     form.Controls["textBoxKeywords"].Text = "   ";
@@ -161,7 +161,7 @@ namespace SydeNo.Tests
                     ((Button)form.Controls["buttonGoogle"]).PerformClick();
                 }));
                 Assert.Equal(url, FormGoogle.GoogleSearchString);
-                Assert.False(Setting.WebSiteWhileListOnly);
+                Assert.False(Setting.WebSiteWhiteListOnly);
                 Assert.Contains("Can not download [" + url + "]", App.Output(main));
                 Assert.Equal(new object[] { url, "Error" }, new object[] { Database.Job.ShowList().Rows[1][5], Database.Job.ShowList().Rows[1][6] });
             }
@@ -172,11 +172,11 @@ namespace SydeNo.Tests
         {
             using (Main main = CollectingTests.OpenMain())
             {
-                Setting.WebSiteWhileListOnly = false;
+                Setting.WebSiteWhiteListOnly = false;
                 List<string> said = null;
                 CollectingTests.RunToEnd(main, () => said = App.Answering(() => App.Call(main, "clickHereToShowHowToSearchEmailAddressFromOneWebsiteOnlyToolStripMenuItem_Click", null, EventArgs.Empty)));
                 Assert.Contains(said, text => text.Contains("http://demo-blog.example/"));
-                Assert.True(Setting.WebSiteWhileListOnly);
+                Assert.True(Setting.WebSiteWhiteListOnly);
                 Assert.Contains("Can not download [http://demo-blog.example/]", App.Output(main));
             }
         }

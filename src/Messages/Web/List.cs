@@ -8,7 +8,7 @@ namespace SydeNo.Messages.Web
     /// </summary>
     public class List
     {
-        public static bool WebSiteWhileListOnly;
+        public static bool WebSiteWhiteListOnly;
 
         private List<string> sites = new List<string>();
 
