@@ -21,7 +21,7 @@ namespace SydeNo
         private CheckBox checkBoxEncrypted;
         private Label label1;
         private TextBox textBoxServer;
-        private CheckBox checkBoxEncyptedSQL;
+        private CheckBox checkBoxEncryptedSQL;
         private TextBox textBoxPassword;
         private Label label6;
         private TextBox textBoxUser;
@@ -73,7 +73,7 @@ namespace SydeNo
 
                     Database.ConnectionString.SQLAuthentication sqlConnectionString = new Database.ConnectionString.SQLAuthentication(connectionString);
 
-                    this.checkBoxEncyptedSQL.Checked = Setting.DatabaseConnectionStringIsEncrypted;
+                    this.checkBoxEncryptedSQL.Checked = Setting.DatabaseConnectionStringIsEncrypted;
                     this.textBoxDatabase.Text = sqlConnectionString.DatabaseName;
                     this.textBoxServer.Text = sqlConnectionString.ServerName;
                     this.textBoxUser.Text = sqlConnectionString.UserId;
@@ -81,11 +81,11 @@ namespace SydeNo
                     break;
             }
             
-            //Hiden encrypted
+            //Hidden encrypted
             this.checkBoxEncrypted.Visible = false;
-            this.checkBoxEncyptedSQL.Visible = false;
+            this.checkBoxEncryptedSQL.Visible = false;
             this.checkBoxEncrypted.Checked = true;
-            this.checkBoxEncyptedSQL.Checked = true;
+            this.checkBoxEncryptedSQL.Checked = true;
         }
 
         /// <summary>
@@ -204,8 +204,8 @@ namespace SydeNo
 
             string connString = sqlConnectionString.ToString();
 
-            Setting.DatabaseConnectionStringIsEncrypted = this.checkBoxEncyptedSQL.Checked;
-            if (this.checkBoxEncyptedSQL.Checked)
+            Setting.DatabaseConnectionStringIsEncrypted = this.checkBoxEncryptedSQL.Checked;
+            if (this.checkBoxEncryptedSQL.Checked)
             {
                 connString = Common.Security.StringProtector.Encrypt(connString, Setting.Token);
             }
@@ -322,7 +322,7 @@ namespace SydeNo
             this.tabPageSQL = new System.Windows.Forms.TabPage();
             this.checkBoxVersion2005 = new System.Windows.Forms.CheckBox();
             this.buttonSaveSQL = new System.Windows.Forms.Button();
-            this.checkBoxEncyptedSQL = new System.Windows.Forms.CheckBox();
+            this.checkBoxEncryptedSQL = new System.Windows.Forms.CheckBox();
             this.textBoxPassword = new System.Windows.Forms.TextBox();
             this.label6 = new System.Windows.Forms.Label();
             this.textBoxUser = new System.Windows.Forms.TextBox();
@@ -457,7 +457,7 @@ namespace SydeNo
             // 
             this.tabPageSQL.Controls.Add(this.checkBoxVersion2005);
             this.tabPageSQL.Controls.Add(this.buttonSaveSQL);
-            this.tabPageSQL.Controls.Add(this.checkBoxEncyptedSQL);
+            this.tabPageSQL.Controls.Add(this.checkBoxEncryptedSQL);
             this.tabPageSQL.Controls.Add(this.textBoxPassword);
             this.tabPageSQL.Controls.Add(this.label6);
             this.tabPageSQL.Controls.Add(this.textBoxUser);
@@ -497,18 +497,18 @@ namespace SydeNo
             this.buttonSaveSQL.UseVisualStyleBackColor = true;
             this.buttonSaveSQL.Click += new System.EventHandler(this.buttonSaveSQL_Click);
             // 
-            // checkBoxEncyptedSQL
+            // checkBoxEncryptedSQL
             // 
-            this.checkBoxEncyptedSQL.AutoSize = true;
-            this.checkBoxEncyptedSQL.Checked = true;
-            this.checkBoxEncyptedSQL.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.checkBoxEncyptedSQL.Location = new System.Drawing.Point(266, 96);
-            this.checkBoxEncyptedSQL.Name = "checkBoxEncyptedSQL";
-            this.checkBoxEncyptedSQL.Size = new System.Drawing.Size(74, 17);
-            this.checkBoxEncyptedSQL.TabIndex = 12;
-            this.checkBoxEncyptedSQL.Text = "Encrypted";
-            this.checkBoxEncyptedSQL.UseVisualStyleBackColor = true;
-            this.checkBoxEncyptedSQL.Visible = false;
+            this.checkBoxEncryptedSQL.AutoSize = true;
+            this.checkBoxEncryptedSQL.Checked = true;
+            this.checkBoxEncryptedSQL.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.checkBoxEncryptedSQL.Location = new System.Drawing.Point(266, 96);
+            this.checkBoxEncryptedSQL.Name = "checkBoxEncryptedSQL";
+            this.checkBoxEncryptedSQL.Size = new System.Drawing.Size(74, 17);
+            this.checkBoxEncryptedSQL.TabIndex = 12;
+            this.checkBoxEncryptedSQL.Text = "Encrypted";
+            this.checkBoxEncryptedSQL.UseVisualStyleBackColor = true;
+            this.checkBoxEncryptedSQL.Visible = false;
             // 
             // textBoxPassword
             // 

@@ -16,7 +16,7 @@ namespace SydeNo
         private void InitializeComponent()
         {
             this.textBoxLanguage = new System.Windows.Forms.TextBox();
-            this.textBoxGoogleULR = new System.Windows.Forms.TextBox();
+            this.textBoxGoogleURL = new System.Windows.Forms.TextBox();
             this.buttonGoogle = new System.Windows.Forms.Button();
             this.textBoxKeywords = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
@@ -33,14 +33,14 @@ namespace SydeNo
             this.textBoxLanguage.Text = "en";
             this.textBoxLanguage.Visible = false;
             // 
-            // textBoxGoogleULR
+            // textBoxGoogleURL
             // 
-            this.textBoxGoogleULR.Location = new System.Drawing.Point(11, 182);
-            this.textBoxGoogleULR.Name = "textBoxGoogleULR";
-            this.textBoxGoogleULR.Size = new System.Drawing.Size(148, 20);
-            this.textBoxGoogleULR.TabIndex = 26;
-            this.textBoxGoogleULR.Text = "http://www.google.com/";
-            this.textBoxGoogleULR.Visible = false;
+            this.textBoxGoogleURL.Location = new System.Drawing.Point(11, 182);
+            this.textBoxGoogleURL.Name = "textBoxGoogleURL";
+            this.textBoxGoogleURL.Size = new System.Drawing.Size(148, 20);
+            this.textBoxGoogleURL.TabIndex = 26;
+            this.textBoxGoogleURL.Text = "http://www.google.com/";
+            this.textBoxGoogleURL.Visible = false;
             // 
             // buttonGoogle
             // 
@@ -101,7 +101,7 @@ namespace SydeNo
             this.Controls.Add(this.checkBoxRoaming);
             this.Controls.Add(this.textBoxURL);
             this.Controls.Add(this.textBoxLanguage);
-            this.Controls.Add(this.textBoxGoogleULR);
+            this.Controls.Add(this.textBoxGoogleURL);
             this.Controls.Add(this.buttonGoogle);
             this.Controls.Add(this.textBoxKeywords);
             this.Controls.Add(this.label1);
@@ -117,7 +117,7 @@ namespace SydeNo
         }
 
         private System.Windows.Forms.TextBox textBoxLanguage;
-        private System.Windows.Forms.TextBox textBoxGoogleULR;
+        private System.Windows.Forms.TextBox textBoxGoogleURL;
         private System.Windows.Forms.Button buttonGoogle;
         private System.Windows.Forms.TextBox textBoxKeywords;
         private System.Windows.Forms.Label label1;

@@ -17,7 +17,7 @@ namespace SydeNo
             // Blank keywords keep the window open and GoogleSearchString unchanged.
             if(textBoxKeywords.Text.Trim() == "")
                 return;
-            textBoxURL.Text = URL.GenerateGoogleBy(textBoxGoogleULR.Text, textBoxLanguage.Text, textBoxKeywords.Text);
+            textBoxURL.Text = URL.GenerateGoogleBy(textBoxGoogleURL.Text, textBoxLanguage.Text, textBoxKeywords.Text);
             // Static, so the caller reads it after Close.
             GoogleSearchString = textBoxURL.Text;
             this.checkBoxRoaming.Checked = true;

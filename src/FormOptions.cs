@@ -19,7 +19,7 @@ namespace SydeNo
         private Label label1;
         private TabPage tabPage1;
         private TextBox textBoxBlackWord;
-        private Button buttonSaveBloadWord;
+        private Button buttonSaveBlackWord;
         private Label label2;
         private Label label3;
         private Label label4;
@@ -75,7 +75,7 @@ namespace SydeNo
             this.label3 = new System.Windows.Forms.Label();
             this.tabPage1 = new System.Windows.Forms.TabPage();
             this.textBoxBlackWord = new System.Windows.Forms.TextBox();
-            this.buttonSaveBloadWord = new System.Windows.Forms.Button();
+            this.buttonSaveBlackWord = new System.Windows.Forms.Button();
             this.label2 = new System.Windows.Forms.Label();
             this.tabControl.SuspendLayout();
             this.tabPageGeneral.SuspendLayout();
@@ -265,7 +265,7 @@ namespace SydeNo
             // tabPage1
             // 
             this.tabPage1.Controls.Add(this.textBoxBlackWord);
-            this.tabPage1.Controls.Add(this.buttonSaveBloadWord);
+            this.tabPage1.Controls.Add(this.buttonSaveBlackWord);
             this.tabPage1.Controls.Add(this.label2);
             this.tabPage1.Location = new System.Drawing.Point(4, 22);
             this.tabPage1.Name = "tabPage1";
@@ -283,15 +283,15 @@ namespace SydeNo
             this.textBoxBlackWord.Size = new System.Drawing.Size(418, 147);
             this.textBoxBlackWord.TabIndex = 2;
             // 
-            // buttonSaveBloadWord
+            // buttonSaveBlackWord
             // 
-            this.buttonSaveBloadWord.Location = new System.Drawing.Point(369, 208);
-            this.buttonSaveBloadWord.Name = "buttonSaveBloadWord";
-            this.buttonSaveBloadWord.Size = new System.Drawing.Size(75, 23);
-            this.buttonSaveBloadWord.TabIndex = 1;
-            this.buttonSaveBloadWord.Text = "Save";
-            this.buttonSaveBloadWord.UseVisualStyleBackColor = true;
-            this.buttonSaveBloadWord.Click += new System.EventHandler(this.buttonSaveBloadWord_Click);
+            this.buttonSaveBlackWord.Location = new System.Drawing.Point(369, 208);
+            this.buttonSaveBlackWord.Name = "buttonSaveBlackWord";
+            this.buttonSaveBlackWord.Size = new System.Drawing.Size(75, 23);
+            this.buttonSaveBlackWord.TabIndex = 1;
+            this.buttonSaveBlackWord.Text = "Save";
+            this.buttonSaveBlackWord.UseVisualStyleBackColor = true;
+            this.buttonSaveBlackWord.Click += new System.EventHandler(this.buttonSaveBlackWord_Click);
             // 
             // label2
             // 
@@ -381,10 +381,10 @@ namespace SydeNo
             }
 
             Setting.MaxThreadNumber = (int)numericUpDownMaxThreadNumber.Value;
-            SydeNo.Iterating.CollectorManager.MaxiumCollectorNumber = Setting.MaxThreadNumber; 
+            SydeNo.Iterating.CollectorManager.MaximumCollectorNumber = Setting.MaxThreadNumber; 
         }
 
-        private void buttonSaveBloadWord_Click(object sender, EventArgs e)
+        private void buttonSaveBlackWord_Click(object sender, EventArgs e)
         {
             string[] words=textBoxBlackWord.Text.Split("\r\n".ToCharArray());
             List<string> list = new List<string>();

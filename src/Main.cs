@@ -50,7 +50,7 @@ namespace SydeNo
             SetMenuItemByLicenseType();
             this.Text = Caption();
             this.recentProjectsToolStripMenuItem.DropDownItemClicked += new ToolStripItemClickedEventHandler(recentProjectsToolStripMenuItem_DropDownItemClicked);
-            PoppulateMenus();
+            PopulateMenus();
 
             //Checking items 
             CheckItemSet.Instance.ProcessMessage += new CheckItemSet.CheckMessageHandler(this.DisplayCheckResult);
@@ -138,7 +138,7 @@ namespace SydeNo
         /// </summary>
         private void theManager_AfterStopped(string theResult)
         {
-            EnableButons();
+            EnableButtons();
             ucOutputMessage.Display(theResult, true);
             ucOutputMessage.Display(theManager.CollectingSpeed.ToString(), true);
 
@@ -151,7 +151,7 @@ namespace SydeNo
         }
 
 
-        private void EnableButons()
+        private void EnableButtons()
         {
             // The stop event can arrive off the UI thread. The method then calls itself again
             // through Invoke, so the controls are only touched on the thread that owns them.
@@ -164,7 +164,7 @@ namespace SydeNo
             }
             else
             {
-                this.Invoke(new MethodInvoker(this.EnableButons));
+                this.Invoke(new MethodInvoker(this.EnableButtons));
             }
         }
 
@@ -314,7 +314,7 @@ namespace SydeNo
 
         private void DisplayJobsOriginal()
         {
-            // Same thread rule as EnableButons. Off the UI thread, the call is re-sent through
+            // Same thread rule as EnableButtons. Off the UI thread, the call is re-sent through
             // Invoke to DisplayJobs.
             if (this.InvokeRequired == false)
             {
@@ -348,7 +348,7 @@ namespace SydeNo
                    
                     // Any failure while binding or sizing is swallowed, so the cursor is still
                     // reset below.
-                    this.DispalyGroup();
+                    this.DisplayGroup();
                 }
                 catch
                 {
@@ -363,7 +363,7 @@ namespace SydeNo
         }
 
 
-        private void DispalyGroup()
+        private void DisplayGroup()
         {
             this.Cursor = Cursors.WaitCursor;
             // Both selections are read before rebinding, because setting DataSource changes the
@@ -400,7 +400,7 @@ namespace SydeNo
         private void AddSource(string fileorpath)
         {
             //Search email address from source
-            string theFailDescription = Queue.Instance.EnQueueFileOrDirctory(fileorpath);
+            string theFailDescription = Queue.Instance.EnQueueFileOrDirectory(fileorpath);
             if (theFailDescription != "")
             {
                 ucOutputMessage.Display(theFailDescription, false);
@@ -454,7 +454,7 @@ namespace SydeNo
                     AddWebSource(theText);
                     return;
                 }
-                if (Messages.FileBase.IsValidFileOrDirecty(theText))
+                if (Messages.FileBase.IsValidFileOrDirectory(theText))
                 {
                     AddSource(theText);
                     return;
@@ -462,7 +462,7 @@ namespace SydeNo
 
                 // Text that is neither a URL nor a path is saved to a file first, so it goes
                 // through the same file search as any other source.
-                string path = SydeNo.Messages.TextFile.SavIntoPastedFFolder(theText);
+                string path = SydeNo.Messages.TextFile.SaveIntoPastedFileFolder(theText);
 
                 AddSource(path );
             }
@@ -1111,7 +1111,7 @@ namespace SydeNo
             theForm.ShowDialog();
         }
 
-        private void PoppulateMenus()
+        private void PopulateMenus()
         {
             try
             {
@@ -1147,7 +1147,7 @@ namespace SydeNo
 
             Settings.Projects.SetDefaultProject(thePath);
             Program.Reset();
-            PoppulateMenus();
+            PopulateMenus();
 
             this.DisplayJobs();
         }
@@ -1234,7 +1234,7 @@ namespace SydeNo
 
             Settings.Projects.SetDefaultProject(path);
             Program.Reset();
-            PoppulateMenus();
+            PopulateMenus();
 
             this.DisplayJobs();
             this.Cursor = Cursors.Default;

@@ -51,7 +51,7 @@ namespace SydeNo
 
         public static void Init()
         {
-            Settings.Projects.DefaultProject = Settings.Projects.GetDefualtProject();
+            Settings.Projects.DefaultProject = Settings.Projects.GetDefaultProject();
             Settings.Utility.ConfigFilePath = Settings.Projects.DefaultProject.Path;
             LoadLicense();
             CheckMutiInstance();
@@ -74,7 +74,7 @@ namespace SydeNo
         public static void Reset()
         {
             
-            Settings.Projects.DefaultProject = Settings.Projects.GetDefualtProject();
+            Settings.Projects.DefaultProject = Settings.Projects.GetDefaultProject();
             Settings.Utility.ConfigFilePath = Settings.Projects.DefaultProject.Path;
             LoadLicense();
             LatestVersion.CurrentVersion = Assembly.GetExecutingAssembly().GetName().Version;

@@ -21,7 +21,7 @@ namespace SydeNo
             Iterating.Queue.SettingWebSiteWhiteListOnly = WebSiteWhiteListOnly;
             Messages.Web.List.WebSiteWhiteListOnly = WebSiteWhiteListOnly;
             Messages.Web.HttpClient.TimeoutSeconds = WebPageDownloadTimeoutSeconds;
-            Iterating.CollectorManager.MaxiumCollectorNumber = MaxThreadNumber;
+            Iterating.CollectorManager.MaximumCollectorNumber = MaxThreadNumber;
 
 
         }

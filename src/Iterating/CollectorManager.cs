@@ -8,7 +8,7 @@ using SydeNo.Messages.Web;
 namespace SydeNo.Iterating
 {
     /// <summary>
-    /// Runs the waiting items of Queue.Instance in up to MaxiumCollectorNumber threads and reports
+    /// Runs the waiting items of Queue.Instance in up to MaximumCollectorNumber threads and reports
     /// each message met, one at a time, until the queue is done or Stop is called.
     /// </summary>
     public class CollectorManager
@@ -33,7 +33,7 @@ namespace SydeNo.Iterating
 
         public static CollectorManager Instance;
 
-        public static int MaxiumCollectorNumber = 1;
+        public static int MaximumCollectorNumber = 1;
 
         public ManagerStatus Status = ManagerStatus.Stopped;
 
@@ -66,7 +66,7 @@ namespace SydeNo.Iterating
                 this.messageNumber = 0;
                 this.errorNumber = 0;
                 this.startTime = DateTime.Now;
-                int collectors = Math.Max(1, MaxiumCollectorNumber);
+                int collectors = Math.Max(1, MaximumCollectorNumber);
                 this.running = collectors;
                 for (int i = 0; i < collectors; i++)
                 {

@@ -41,9 +41,9 @@ namespace SydeNo.Iterating
         /// <summary>
         /// Queues a file or a folder; "" when done, else why not.
         /// </summary>
-        public string EnQueueFileOrDirctory(string path)
+        public string EnQueueFileOrDirectory(string path)
         {
-            if (!FileBase.IsValidFileOrDirecty(path))
+            if (!FileBase.IsValidFileOrDirectory(path))
             {
                 return "Can not find file or folder: [" + path + "]";
             }

@@ -11,7 +11,7 @@ namespace SydeNo.Messages
     /// </summary>
     public abstract class FileBase : MessageBase
     {
-        public static bool IsValidFileOrDirecty(string path)
+        public static bool IsValidFileOrDirectory(string path)
         {
             return File.Exists(path) || Directory.Exists(path);
         }

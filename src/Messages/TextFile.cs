@@ -28,7 +28,7 @@ namespace SydeNo.Messages
         /// <summary>
         /// Saves pasted text into a new file of the pasted-text folder and returns its path.
         /// </summary>
-        public static string SavIntoPastedFFolder(string text)
+        public static string SaveIntoPastedFileFolder(string text)
         {
             string path = Path.Combine(SettingPastedTextFileLocation, "Pasted " + DateTime.Now.ToString("yyyyMMdd HHmmss fff") + ".txt");
             File.WriteAllText(path, text);

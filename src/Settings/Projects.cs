@@ -43,7 +43,7 @@ namespace Settings
         /// <summary>
         /// The most recent project whose file still exists; on the first start a new one is made.
         /// </summary>
-        public static Project GetDefualtProject()
+        public static Project GetDefaultProject()
         {
             foreach (string path in ReadRecent())
             {

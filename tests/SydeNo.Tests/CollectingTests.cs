@@ -149,10 +149,10 @@ namespace SydeNo.Tests
                 Assert.Equal(0, App.Get<int>(main, "TotalMessageNumber"));
                 Assert.Equal(0L, Convert.ToInt64(Database.ConnectionBase.Instance.GetValue("SELECT COUNT(*) FROM MESSAGE")));
 
-                CollectorManager.MaxiumCollectorNumber = 1;
+                CollectorManager.MaximumCollectorNumber = 1;
                 typeof(Main).GetField("TotalMessageNumber", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, 499);
-                Queue.Instance.EnQueueFileOrDirctory(Path.Combine(folder, "a.txt"));
-                Queue.Instance.EnQueueFileOrDirctory(Path.Combine(folder, "b.txt"));
+                Queue.Instance.EnQueueFileOrDirectory(Path.Combine(folder, "a.txt"));
+                Queue.Instance.EnQueueFileOrDirectory(Path.Combine(folder, "b.txt"));
                 string[] lines = RunToEnd(main, () => App.Call(main, "toolStripButtonRun_Click", null, EventArgs.Empty));
                 Assert.Contains("Max message number for trial version is 500", App.Output(main));
                 Assert.Single(lines);

@@ -23,12 +23,12 @@ namespace SydeNo.Tests
                     App.Get<NumericUpDown>(form, "numericUpDownTimeout").Value = 12;
                     App.Get<TextBox>(form, "textBoxExtensionList").Text = ".txt;.csv";
                     App.Get<TextBox>(form, "textBoxBlackWord").Text = "casino\nlogin";
-                    App.Call(form, "buttonSaveBloadWord_Click", null, EventArgs.Empty);
+                    App.Call(form, "buttonSaveBlackWord_Click", null, EventArgs.Empty);
                     App.Call(form, "buttonSave_Click", null, EventArgs.Empty);
                 }
             });
             Assert.Contains(said, text => text.Contains("The maxium thread number is 2 for trial version."));
-            Assert.Equal(2, Iterating.CollectorManager.MaxiumCollectorNumber);
+            Assert.Equal(2, Iterating.CollectorManager.MaximumCollectorNumber);
 
             Program.Reset();
             Assert.Equal(new string[] { "casino", "login" }, Messages.Web.BlackKeyWordList.Instance.BlackKeyWord);
