@@ -207,7 +207,7 @@ namespace SydeNo.Iterating
         }
 
         /// <summary>
-        /// Loads the message unless its source was searched before ("Existed"); a load that fails
+        /// Loads the message (a file, a page or a mail) unless its source was searched before ("Existed"); a load that fails
         /// makes it "Error". The message is reported either way.
         /// </summary>
         private void Search(MessageBase message, Action load, string failure)
@@ -289,18 +289,13 @@ namespace SydeNo.Iterating
                 message.Subject = mail.Subject ?? "";
                 message.Sender = mail.SenderEmailAddress ?? "";
                 message.Body = mail.Body ?? "";
-                if (MessageBase.Exists(message.SourcePath))
-                {
-                    message.Status = "Existed";
-                }
-                else
+                this.Search(message, delegate
                 {
                     message.Addresses = EmailAddress.GetBy(message.Sender, "From");
                     message.Addresses.AddRange(EmailAddress.GetBy(mail.To, "To"));
                     message.Addresses.AddRange(EmailAddress.GetBy(mail.CC, "CC"));
                     message.Addresses.AddRange(EmailAddress.GetBy(message.Body, "Body"));
-                }
-                this.Met(message);
+                }, "Can not read");
             }
             foreach (MAPIFolder child in folder.Folders)
             {
