@@ -1065,9 +1065,14 @@ namespace SydeNo
                     }
                     theItem.Name = this.dataGridViewSource.CurrentCell.Value.ToString();
                     theItem.Save();
-                    // Refreshed once the edit has ended: rebinding while it is still open commits
-                    // the cell again.
-                    this.BeginInvoke(new MethodInvoker(this.DisplayJobs));
+                    // Refreshed once the edit has ended. The edit that Enter or a click has opened
+                    // since, on another row of the job, still holds the old name: it is cancelled,
+                    // since rebinding would commit it over the new one.
+                    this.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        this.dataGridViewSource.CancelEdit();
+                        this.DisplayJobs();
+                    }));
                     return;
                 }
                 // Edits in any other column are discarded.

@@ -200,6 +200,15 @@ namespace SydeNo.Tests
                 Assert.Equal("Renamed job", grid.Rows[2].Cells[1].Value);
                 Assert.Equal("Renamed job", Database.ConnectionBase.Instance.GetValue("SELECT NAME FROM JOB WHERE ID = ?", Queue.Instance.CurrentJob.ID));
 
+                // A job with an item row: Enter moves on to that row's name cell, still holding the old name.
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Typed name";
+                grid.EndEdit();
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                App.Pump(() => false, 1);
+                Assert.Equal("Typed name", Database.ConnectionBase.Instance.GetValue("SELECT NAME FROM JOB WHERE ID = ?", first.ID));
+
                 grid.CurrentCell = grid.Rows[1].Cells[0];
                 App.Call(main, "dataGridViewSource_DoubleClick", null, EventArgs.Empty);
                 Assert.Equal(first.ID, Sources.FormJobItem.JobID);
